@@ -1,0 +1,18 @@
+CREATE TABLE Subscriptions (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    EmailAddress TEXT
+);
+
+CREATE TABLE Events (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Title TEXT,
+    Description TEXT,
+    UrlLink TEXT,
+    Time DATETIME NOT NULL
+);
+
+CREATE TABLE Emails (
+    ID INTEGER PRIMARY KEY AUTOINCREMENT,
+    Name TEXT,
+    EmailAddress TEXT
+);
